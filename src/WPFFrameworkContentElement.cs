@@ -1,0 +1,52 @@
+using System;
+using System.Windows;
+
+namespace valratia.plugin.net.bridge.UI
+{
+    public class WPFFrameworkContentElement<T> where T : FrameworkContentElement
+    {
+        public WPFFrameworkContentElement(V8ObjectImp o, T e, V8 v8)
+        {
+            o.Property("tooltip",
+                () =>
+                {
+                    // A tooltip that is not a DependencyObject, such as a plain string, makes this
+                    // cast throw, and the script read fails.
+                    DependencyObject d = (DependencyObject)e.ToolTip;
+                    var w = V8ObjectAttached.Get(d);
+                    // When no wrapper is attached yet, a new one is created and attached through
+                    // SetHolder, so later reads return that same wrapper.
+                    if (w == null) w = new V8ObjectImp(v8, d);
+                    return w;
+                },
+                t =>
+                {
+                    try
+                    {
+                        var b = (V8ObjectImp)t;
+                        if (b != null) e.ToolTip = b.GetHolder();
+                    }
+                    catch (Exception) { e.ToolTip = t; }
+                });
+            o.Property("menu",
+                () =>
+                {
+                    DependencyObject d = e.ContextMenu;
+                    var w = V8ObjectAttached.Get(d);
+                    if (w == null) w = new V8ObjectImp(v8, d);
+                    return w;
+                },
+                t =>
+                {
+                    try
+                    {
+                        var b = (V8ObjectImp)t;
+                        if (b != null) e.ContextMenu = (System.Windows.Controls.ContextMenu)b.GetHolder();
+                    }
+                    catch (Exception) { e.ContextMenu = (System.Windows.Controls.ContextMenu)t; }
+                });
+            Property.Cursor.Attach(o, new Property.Accessor<System.Windows.Input.Cursor>(e, "Cursor"), "cursor", v8);
+            Property.Parent.Attach(o, new Property.Accessor<DependencyObject>(e, "Parent"), "parent", v8);
+        }
+    }
+}
