@@ -10,9 +10,9 @@ namespace valratia.plugin.net.bridge.UI
             o.Property("tooltip",
                 () =>
                 {
-                    // A tooltip that is not a DependencyObject, such as a plain string, makes this
-                    // cast throw, and the script read fails.
-                    DependencyObject d = (DependencyObject)e.ToolTip;
+                    // A tooltip that is not a DependencyObject, such as a plain string, reads as it is.
+                    DependencyObject d = e.ToolTip as DependencyObject;
+                    if (d == null) return e.ToolTip;
                     var w = V8ObjectAttached.Get(d);
                     // When no wrapper is attached yet, a new one is created and attached through
                     // SetHolder, so later reads return that same wrapper.
