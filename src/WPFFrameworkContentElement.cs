@@ -8,17 +8,8 @@ namespace valratia.plugin.net.bridge.UI
         public WPFFrameworkContentElement(V8ObjectImp o, T e, V8 v8)
         {
             o.Property("tooltip",
-                () =>
-                {
-                    // A tooltip that is not a DependencyObject, such as a plain string, reads as it is.
-                    DependencyObject d = e.ToolTip as DependencyObject;
-                    if (d == null) return e.ToolTip;
-                    var w = V8ObjectAttached.Get(d);
-                    // When no wrapper is attached yet, a new one is created and attached through
-                    // SetHolder, so later reads return that same wrapper.
-                    if (w == null) w = new V8ObjectImp(v8, d);
-                    return w;
-                },
+                // A DependencyObject tooltip reads as its wrapper, a plain string as it is.
+                () => { return Property.Base.Wrap(e.ToolTip, v8); },
                 t =>
                 {
                     try
