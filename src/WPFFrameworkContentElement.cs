@@ -15,7 +15,7 @@ namespace valratia.plugin.net.bridge.UI
                     try
                     {
                         var b = (V8ObjectImp)t;
-                        if (b != null) e.ToolTip = b.GetHolder();
+                        e.ToolTip = b != null ? b.GetHolder() : null;
                     }
                     catch (Exception) { e.ToolTip = t; }
                 });
@@ -32,7 +32,7 @@ namespace valratia.plugin.net.bridge.UI
                     try
                     {
                         var b = (V8ObjectImp)t;
-                        if (b != null) e.ContextMenu = (System.Windows.Controls.ContextMenu)b.GetHolder();
+                        e.ContextMenu = b != null ? (System.Windows.Controls.ContextMenu)b.GetHolder() : null;
                     }
                     catch (Exception) { e.ContextMenu = (System.Windows.Controls.ContextMenu)t; }
                 });
