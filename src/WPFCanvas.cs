@@ -30,7 +30,7 @@ namespace valratia.plugin.net.bridge.UI
                 // The holder must be a UIElement; only then does the attached Canvas position take
                 // effect.
                 var w = (UIElement)co.GetHolder();
-                if (w != null) Canvas.SetTop(w, (double)Convert.ToInt32(n));
+                if (w != null) Canvas.SetTop(w, Convert.ToInt32(n));
             }
             return null;
         }
@@ -41,7 +41,7 @@ namespace valratia.plugin.net.bridge.UI
             if (co != null)
             {
                 var w = (UIElement)co.GetHolder();
-                if (w != null) Canvas.SetBottom(w, (double)Convert.ToInt32(n));
+                if (w != null) Canvas.SetBottom(w, Convert.ToInt32(n));
             }
             return null;
         }
@@ -52,7 +52,7 @@ namespace valratia.plugin.net.bridge.UI
             if (co != null)
             {
                 var w = (UIElement)co.GetHolder();
-                if (w != null) Canvas.SetLeft(w, (double)Convert.ToInt32(n));
+                if (w != null) Canvas.SetLeft(w, Convert.ToInt32(n));
             }
             return null;
         }
@@ -63,7 +63,7 @@ namespace valratia.plugin.net.bridge.UI
             if (co != null)
             {
                 var w = (UIElement)co.GetHolder();
-                if (w != null) Canvas.SetRight(w, (double)Convert.ToInt32(n));
+                if (w != null) Canvas.SetRight(w, Convert.ToInt32(n));
             }
             return null;
         }
