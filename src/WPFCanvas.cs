@@ -18,8 +18,8 @@ namespace valratia.plugin.net.bridge.UI
         }
 
         /// <summary>
-        /// Receives a wrapper object and a number. The number is truncated through Int32 before
-        /// use, for example 12.7 becomes 12.
+        /// Receives a wrapper object and a number. The number is rounded through Int32 before
+        /// use, for example 12.7 becomes 13.
         /// </summary>
         public static object SetTop(object c, object n)
         {
