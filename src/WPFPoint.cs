@@ -7,10 +7,7 @@ namespace valratia.plugin.net.bridge.UI
     {
         public static V8ObjectImp Create ( V8 v8 )
         {
-            Point  point;
-            point = new Point ();
-
-            V8ObjectImp obj = new V8ObjectImp (v8, point);
+            V8ObjectImp obj = new V8ObjectImp (v8, new Point ());
 
             // Point is a struct, so each setter reads a copy from the holder, changes it and
             // stores it back; editing the copy alone would be lost.

@@ -18,8 +18,7 @@ namespace valratia.plugin.net.bridge.UI
 
             // A fresh collection is assigned before attaching "points", so the script always edits
             // the same instance the polyline renders.
-            PointCollection points = new PointCollection ();
-            polyline.Points = points;
+            polyline.Points = new PointCollection ();
 
             Property.FillRule.Attach (objpolyline, new Property.Accessor<FillRule> ( polyline, "FillRule" ), "fillRule");
             Property.Collection<Point>.Attach ( objpolyline, polyline.Points, "points", v8 );

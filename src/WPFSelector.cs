@@ -31,13 +31,11 @@ namespace valratia.plugin.net.bridge.UI
                     // A new wrapper is created only when the item has none attached; otherwise the
                     // existing one is reused.
                     if (w == null) w = new V8ObjectImp(v8, e.Items.CurrentItem);
-                    object[] p = { w.Base() };
-                    o.CallMethod("selected", p);
+                    o.CallMethod("selected", new object[] { w.Base() });
                 }
                 catch (Exception) {
                     V8ObjectImp w = new V8ObjectImp(v8, e.Items.CurrentItem);
-                    object[] p = { w.Base() };
-                    o.CallMethod("selected", p);
+                    o.CallMethod("selected", new object[] { w.Base() });
                 }
             };
         }
