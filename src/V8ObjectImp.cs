@@ -60,7 +60,7 @@ namespace valratia.plugin.net.bridge.UI
         }
 
         /// <summary>
-        /// n property to Java script object class
+        /// Sets a value on the script object
         /// </summary>
         /// <param name="name">property name</param>
         /// <param name="val">value</param>
